@@ -42,12 +42,13 @@ public class Ending : MonoBehaviour {
 		yield return new WaitForSeconds(0.5f);
 		GameObject.Find("homeBtn").GetComponent<tk2dButton>().enabled = true;
 		yield return new WaitForSeconds(0.1f);
-		GameObject.Find("replayBtn").AddComponent<ButtonEffect>();
+		GameObject.Find("replayBtn").AddComponent<ScaleBtnEffect>();
 		yield return new WaitForSeconds(0.5f);
-		GameObject.Find("homeBtn").AddComponent<ButtonEffect>();
+		GameObject.Find("homeBtn").AddComponent<ScaleBtnEffect>();
 	 }
 	 
 	 void replay() {
+	 	GameManager.Instance.adCount = 0;
 	 	Application.LoadLevel(2);
 	 }
 	 

@@ -7,7 +7,7 @@ public class MainMenu : MonoBehaviour {
 		// Resetting adCount here means the next trip through Loading goes to level 3 again.
 		GameManager.Instance.adCount = 0;
 		iTween.MoveTo(GameObject.Find("title"),iTween.Hash("y",1.622835f,"delay",0.5f,"time", 1,"easetype",iTween.EaseType.easeOutBounce));
-		GameObject.Find("title").AddComponent<ArrowEffect>();
+		GameObject.Find("title").AddComponent<DownArrowEffect>();
 		GameObject.Find("playBtn").transform.localScale = new Vector2(0,0);
 		GameObject.Find("rateBtn").transform.localScale = new Vector2(0,0);
 		StartCoroutine(initiate());
@@ -27,8 +27,8 @@ public class MainMenu : MonoBehaviour {
 		GameObject.Find("playBtn").GetComponent<tk2dButton>().enabled=true;
 		GameObject.Find("rateBtn").GetComponent<tk2dButton>().enabled=true;
 		yield return new WaitForSeconds(0.5f);
-		GameObject.Find("playBtn").AddComponent<ButtonEffect>();
-		GameObject.Find("rateBtn").AddComponent<ButtonEffect>();
+		GameObject.Find("playBtn").AddComponent<ScaleBtnEffect>();
+		GameObject.Find("rateBtn").AddComponent<ScaleBtnEffect>();
 	 }
 	 
 	 void play() {

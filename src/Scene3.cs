@@ -115,11 +115,12 @@ public class Scene3 : MonoBehaviour {
 	}
 	
 	void attachDrag() {
-		GameObject.Find("choco"+chocPiec).AddComponent<Drag>();
+		GameObject.Find("choco"+chocPiec).AddComponent<Drag>().ActionUpEvent += movePieces;
 		GameObject.Find("choco"+chocPiec).AddComponent<ScaleBtnEffect>();
 	}
 	
 	void next() {
+		Application.LoadLevel(2);
 	}
 	
 	void indication_On(int ind) {

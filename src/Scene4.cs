@@ -61,7 +61,7 @@ public class Scene4 : MonoBehaviour {
 	 }
 	 
 	 void attachDrag() {
-		GameObject.Find("knife").AddComponent<Drag>();
+		GameObject.Find("knife").AddComponent<Drag>().ActionUpEvent += MoveKnife;
 		GameObject.Find("knife").AddComponent<ScaleBtnEffect>();
 	 }
 	 

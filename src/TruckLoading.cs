@@ -32,7 +32,7 @@ public class TruckLoading : MonoBehaviour
 		iTween.Pause (GameObject.Find ("tyr0"));
 		iTween.Pause (GameObject.Find ("tyr1"));
 		GameObject.Find ("truckSound").GetComponent<AudioSource> ().Stop ();
-		GameObject.Find ("box" + boxCount).AddComponent<Drag> ();
+		GameObject.Find ("box" + boxCount).AddComponent<Drag> ().ActionUpEvent += placeBox;
 		GameObject.Find ("box" + boxCount).AddComponent<ScaleBtnEffect>();
 	}
 
