@@ -49,19 +49,19 @@ namespace UnityEngine {
 
 		public static void Frame () {
 			frame++;
-			foreach (MonoBehaviour behaviour in Behaviours ()) {
+			foreach (MonoBehaviour behaviour in Components<MonoBehaviour> ()) {
 				if (!behaviour.started) {
 					behaviour.started = true;
 					behaviour.Call ("Start");
 				}
 			}
-			foreach (MonoBehaviour behaviour in Behaviours ())
+			foreach (MonoBehaviour behaviour in Components<MonoBehaviour> ())
 				if (behaviour.started && !behaviour.destroyed && behaviour.enabled)
 					behaviour.Call ("Update");
 			foreach (Routine routine in routines.ToArray ())
 				if (routine.due <= time + 1e-6 && routines.Contains (routine))
 					Step (routine);
-			foreach (MonoBehaviour behaviour in Behaviours ())
+			foreach (MonoBehaviour behaviour in Components<MonoBehaviour> ())
 				if (behaviour.started && !behaviour.destroyed && behaviour.enabled)
 					behaviour.Call ("LateUpdate");
 			Triggers ();
@@ -69,13 +69,16 @@ namespace UnityEngine {
 				Load ();
 		}
 
-		static List<MonoBehaviour> Behaviours () {
-			List<MonoBehaviour> behaviours = new List<MonoBehaviour> ();
+		/// <summary>
+		/// Every component of that type in the scene, in the order of its objects.
+		/// </summary>
+		internal static List<T> Components<T> () where T : Component {
+			List<T> found = new List<T> ();
 			foreach (GameObject go in objects)
 				foreach (Component component in go.components)
-					if (component is MonoBehaviour)
-						behaviours.Add ((MonoBehaviour) component);
-			return behaviours;
+					if (component is T)
+						found.Add ((T) component);
+			return found;
 		}
 
 		internal static void StartRoutine (MonoBehaviour owner, IEnumerator routine) {
@@ -106,11 +109,7 @@ namespace UnityEngine {
 		/// OnTriggerEnter2D with the other.
 		/// </summary>
 		static void Triggers () {
-			List<BoxCollider2D> boxes = new List<BoxCollider2D> ();
-			foreach (GameObject go in objects)
-				foreach (Component component in go.components)
-					if (component is BoxCollider2D && ((BoxCollider2D) component).enabled)
-						boxes.Add ((BoxCollider2D) component);
+			List<BoxCollider2D> boxes = Components<BoxCollider2D> ().FindAll (box => box.enabled);
 			HashSet<(BoxCollider2D, BoxCollider2D)> touching = new HashSet<(BoxCollider2D, BoxCollider2D)> ();
 			List<(BoxCollider2D, BoxCollider2D)> entered = new List<(BoxCollider2D, BoxCollider2D)> ();
 			for (int i = 0; i < boxes.Count; i++) {

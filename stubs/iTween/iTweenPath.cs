@@ -9,10 +9,7 @@ public class iTweenPath : MonoBehaviour {
 	public Vector3[] nodes = new Vector3[0];
 
 	public static Vector3[] GetPath (string requestedName) {
-		foreach (GameObject go in Engine.objects)
-			foreach (Component component in go.components)
-				if (component is iTweenPath && ((iTweenPath) component).pathName == requestedName)
-					return ((iTweenPath) component).nodes;
-		return new Vector3[0];
+		iTweenPath path = Engine.Components<iTweenPath> ().Find (p => p.pathName == requestedName);
+		return path != null ? path.nodes : new Vector3[0];
 	}
 }
