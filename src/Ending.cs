@@ -18,7 +18,7 @@ public class Ending : MonoBehaviour {
     }
 	 
 	 /// <summary>
-	 /// Shows the ending in stages. Each button is scaled in before it is enabled, and ButtonEffect
+	 /// Shows the ending in stages. Each button is scaled in before it is enabled, and ScaleBtnEffect
 	 /// is added last so it acts on a fully grown button.
 	 /// </summary>
 	 IEnumerator ending() {

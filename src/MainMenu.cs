@@ -14,7 +14,7 @@ public class MainMenu : MonoBehaviour {
     }
 	 
 	 /// <summary>
-	 /// The buttons scale in for 1 second, are enabled after that second, and get ButtonEffect 0.5
+	 /// The buttons scale in for 1 second, are enabled after that second, and get ScaleBtnEffect 0.5
 	 /// seconds later.
 	 /// </summary>
 	 IEnumerator initiate() {
