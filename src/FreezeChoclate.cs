@@ -21,7 +21,7 @@ public class FreezeChoclate : MonoBehaviour {
 		GameObject.Find("btn2").GetComponent<tk2dButton>().enabled=false;
 		// When the tray arrives, iTween calls enableButton on this object. Because of that
 		// callback, the first button only becomes tappable after the tray is in place.
-		iTween.MoveTo(GameObject.Find("tray"),iTween.Hash("x",0,"time", 1,"eastype",iTween.EaseType.linear,"oncomplete","enableButton","oncompletetarget",gameObject));
+		iTween.MoveTo(GameObject.Find("tray"),iTween.Hash("x",0,"time", 1,"easetype",iTween.EaseType.linear,"oncomplete","enableButton","oncompletetarget",gameObject));
 		GameObject.Find("comingSound").GetComponent<AudioSource>().Play();
     }
 	 
@@ -60,7 +60,7 @@ public class FreezeChoclate : MonoBehaviour {
 		GameObject.Find("airSound").GetComponent<AudioSource>().Stop();	
 		yield return new WaitForSeconds(1);
 		GameObject.Find("goingSound").GetComponent<AudioSource>().Play();
-		 iTween.MoveTo(GameObject.Find("tray"),iTween.Hash("x",10,"time", 1,"eastype",iTween.EaseType.linear));
+		 iTween.MoveTo(GameObject.Find("tray"),iTween.Hash("x",10,"time", 1,"easetype",iTween.EaseType.linear));
 		 yield return new WaitForSeconds(1.4f);
 		// sceneCount is shared with Scene4. While it is 2 or less, the game goes back to level 4
 		// for another round. After that it resets to 0 and the next button is shown.

@@ -37,7 +37,7 @@ public class Scene5 : MonoBehaviour
 		yield return new WaitForSeconds (1.5f);
 		// Tray name is built from trayCount, so trays must be named tray0 to tray2 in the scene;
 		// enableBtn runs when the tween ends.
-		iTween.MoveTo (GameObject.Find ("tray" + trayCount), iTween.Hash ("x", -0.06f,"time", 1.5f, "eastype", iTween.EaseType.linear,
+		iTween.MoveTo (GameObject.Find ("tray" + trayCount), iTween.Hash ("x", -0.06f,"time", 1.5f, "easetype", iTween.EaseType.linear,
 									"oncomplete", "enableBtn", "oncompletetarget", this.gameObject));
 		GameObject.Find ("comingSound").GetComponent<AudioSource> ().Play ();
 		yield return new WaitForSeconds (1.5f);
@@ -101,9 +101,9 @@ public class Scene5 : MonoBehaviour
 	IEnumerator moveTrayOut ()
 	{
 		// The button slides out first; the tray follows half a second later.
-		iTween.MoveTo (GameObject.Find ("moveBtn" + trayCount), iTween.Hash ("x", 0.73f, "time", 1f, "islocal", true, "eastype", iTween.EaseType.linear));
+		iTween.MoveTo (GameObject.Find ("moveBtn" + trayCount), iTween.Hash ("x", 0.73f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.linear));
 		yield return new WaitForSeconds (0.5f);
-		iTween.MoveTo (GameObject.Find ("tray" + trayCount), iTween.Hash ("x", 10f,"time", 1.5f, "eastype", iTween.EaseType.linear));
+		iTween.MoveTo (GameObject.Find ("tray" + trayCount), iTween.Hash ("x", 10f,"time", 1.5f, "easetype", iTween.EaseType.linear));
 		GameObject.Find ("goingSound").GetComponent<AudioSource> ().Play ();
 		yield return new WaitForSeconds (0.5f);
 		// trayCount is raised before the check, so values 1 and 2 bring in the next tray and 3
